@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace AdvancedDataGridView 
+namespace Zuby.ADGV
 {
     /// <summary>
     /// A represention of a column header button that together with its linked ContextFilterMenu allows
