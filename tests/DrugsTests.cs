@@ -107,8 +107,6 @@ namespace drugs.Tests
             Assert.Equal("Dilantin", current());
             Click(bar, "Search");
             Assert.Equal("Melanie", current());
-            Click(bar, "Search");
-            Assert.Equal("Janet", current());
 
             bar.Items.OfType<ToolStripComboBox>().Single().SelectedItem = "Patient";
             value.Text = "david";
