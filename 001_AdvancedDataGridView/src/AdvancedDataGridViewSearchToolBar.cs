@@ -21,6 +21,9 @@ namespace Zuby.ADGV
         /// </summary>
         public event AdvancedDataGridViewSearchToolBarSearchEventHandler Search;
 
+        /// <summary>
+        /// Creates the bar with its items; SetColumns lists the grid's columns
+        /// </summary>
         public AdvancedDataGridViewSearchToolBar()
         {
             // Mono lays out a ToolStripTextBox with no width unless its text box has a minimum one

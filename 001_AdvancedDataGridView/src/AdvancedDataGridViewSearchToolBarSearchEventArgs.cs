@@ -13,6 +13,9 @@ namespace Zuby.ADGV
     /// </summary>
     public class AdvancedDataGridViewSearchToolBarSearchEventArgs : EventArgs
     {
+        /// <summary>
+        /// Creates the arguments of one search
+        /// </summary>
         public AdvancedDataGridViewSearchToolBarSearchEventArgs(string valueToSearch, DataGridViewColumn columnToSearch, bool caseSensitive, bool wholeWord, bool fromBegin)
         {
             this.ValueToSearch = valueToSearch;
