@@ -162,8 +162,8 @@ namespace Zuby.ADGV
             button.FilterMenu.FilterChanged += this.FilterMenu_FilterChanged;
             button.FilterMenu.SortChanged += this.FilterMenu_SortChanged;
             this.filterButtons.Add(column, button);
+            // Adding the button lays the grid out, which places it
             this.Controls.Add(button);
-            this.PlaceFilterButtons();
         }
 
         /// <summary>

@@ -171,7 +171,7 @@ namespace Zuby.ADGV
 
         /// <summary>
         /// The filter that keeps the given values: dates as a range of a day or of a second each,
-        /// as #MM/dd/yyyy# literals; text quoted; numbers in the invariant culture
+        /// as #MM/dd/yyyy# literals (with the time when enabled); text quoted; numbers in the invariant culture
         /// </summary>
         private string BuildFilterString(List<object> shown)
         {
