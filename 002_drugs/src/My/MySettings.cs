@@ -3,12 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Configuration;
 using System.CodeDom.Compiler;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using Microsoft.VisualBasic.ApplicationServices;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
-using drugs.My.Resources;
 
 namespace drugs.My
 {
@@ -18,7 +13,7 @@ namespace drugs.My
     {
         private static bool addedHandler;
         private static MySettings defaultInstance = (MySettings)SettingsBase.Synchronized(new MySettings());
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         [DebuggerNonUserCode]
         public MySettings()
@@ -40,26 +35,15 @@ namespace drugs.My
         {
             get
             {
-                object obj;
-                bool flag;
                 if (!addedHandler)
                 {
-                    obj = addedHandlerLockObject;
-                    ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-                    flag = false;
-                    try
+                    lock (addedHandlerLockObject)
                     {
-                        Monitor.Enter(obj, ref flag);
                         if (!addedHandler)
                         {
                             MyProject.Application.Shutdown += new ShutdownEventHandler(MySettings.AutoSaveSettings);
                             addedHandler = true;
                         }
-                    }
-                    finally
-                    {
-                        if (flag)
-                            Monitor.Exit(obj);
                     }
                 }
                 return defaultInstance;
