@@ -1,6 +1,3 @@
-using Microsoft.VisualBasic.CompilerServices;
-using drugs.My.Resources;
-
 namespace drugs.My.Resources
 {
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -21,10 +18,7 @@ namespace drugs.My.Resources
             get
             {
                 if (object.ReferenceEquals(resourceMan, null))
-                {
-                    System.Resources.ResourceManager temp = new System.Resources.ResourceManager("drugs.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
-                }
+                    resourceMan = new System.Resources.ResourceManager("drugs.Resources", typeof(Resources).Assembly);
                 return resourceMan;
             }
         }
@@ -45,11 +39,7 @@ namespace drugs.My.Resources
         /// </summary>
         internal static System.Drawing.Bitmap chemestry
         {
-            get
-            {
-                object obj = ResourceManager.GetObject("chemestry", resourceCulture);
-                return ((System.Drawing.Bitmap)obj);
-            }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("chemestry", resourceCulture); }
         }
     }
 }
