@@ -1,11 +1,10 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Zuby.ADGV
 {
     /// <summary>
-    /// A represention of a column header button that together with its linked ContextFilterMenu allows
+    /// A representation of a column header button that together with its linked ContextFilterMenu allows
     /// to sort and filter the data contained in the underlying column
     /// </summary>
     public class ContextFilterButton : Button

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 using Zuby.ADGV;
 
 namespace drugs

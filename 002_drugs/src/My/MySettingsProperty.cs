@@ -1,9 +1,7 @@
-using drugs.My;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.ComponentModel.Design;
 using System.Diagnostics;
-using System.CodeDom.Compiler;
 
 namespace drugs.My
 {
