@@ -12,7 +12,7 @@ using Zuby.ADGV;
 namespace drugs.Tests
 {
     /// <summary>
-    /// The jobs of the Drugs window, through its own grid and search bar
+    /// What a user does in the Drugs window, through its own grid and search bar
     /// </summary>
     public class DrugsTests : IDisposable
     {

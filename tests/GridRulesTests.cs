@@ -8,7 +8,7 @@ using Zuby.ADGV;
 namespace drugs.Tests
 {
     /// <summary>
-    /// The rules that the filter and search jobs rest on, on a grid bound as Drugs binds its own
+    /// The rules that filtering and searching rest on, on a grid bound as Drugs binds its own
     /// </summary>
     public class GridRulesTests : IDisposable
     {
